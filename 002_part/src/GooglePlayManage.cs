@@ -344,7 +344,7 @@ public class GooglePlayManage : MonoBehaviour
 	
 	public void Duzen_Sifirla()
 	{
-		PlayerPrefs.SetString("Left", string.Empty);
-		PlayerPrefs.SetString("Right", string.Empty);
+		PlayerPrefs.SetString("Sol", string.Empty);
+		PlayerPrefs.SetString("Sag", string.Empty);
 	}
 } //main script end

@@ -107,7 +107,7 @@ public static class icgoru_kuresiC
 {
     public static void uyariBilgiFN(int yol,int durum)
     {
-		OzelliklerCS ozel=new OzelliklerCS();
+		OzelliklerCS ozel=UnityEngine.Object.FindObjectOfType<OzelliklerCS>();
         ozel.UyariFN(yol,durum);
     }
     
