@@ -138,7 +138,14 @@ namespace UnityEngine
     {
         internal readonly List<Transform> cocuklar = new List<Transform>();
         Transform ebeveyn;
-        public Vector3 position { get; set; }
+        Vector3 konum;
+
+        // Children move with their parent.
+        public Vector3 position
+        {
+            get => konum;
+            set { Vector3 fark = value - konum; konum = value; foreach (Transform c in cocuklar) c.position += fark; }
+        }
         public Quaternion rotation { get; set; } = Quaternion.identity;
 
         public Transform parent
@@ -151,7 +158,6 @@ namespace UnityEngine
         public int childCount => cocuklar.Count;
         public Transform GetChild(int sira) => cocuklar[sira];
 
-        // Children keep their world place when the parent moves: a plain stand-in.
         public Vector3 localPosition
         {
             get => ebeveyn == null ? position : position - ebeveyn.position;
