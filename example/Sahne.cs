@@ -77,7 +77,7 @@ public class Sahne
 		return s;
 	}
 
-	// Empties the stand-ins' state, builds the scene and loads it (Awake, OnEnable).
+	// Empties the stand-ins' state, builds the scene, loads it (Awake, OnEnable) and runs its first frame (Start).
 	public static Sahne Kur()
 	{
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
@@ -309,6 +309,7 @@ public class Sahne
 		atmosfer.AddComponent<SetRenderQueue>();
 
 		Motor.SahneyiBaslat();
+		Motor.KareCalistir(); //Ilk kare: Start
 		return s;
 	}
 

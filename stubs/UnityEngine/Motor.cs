@@ -92,9 +92,9 @@ namespace UnityEngine
         static void NesneYokEt(GameObject g)
         {
             if (g.activeInHierarchy) EtkinlikDegisti(g, false);
+            g.yokEdildi = true;
             foreach (Transform c in g.transform.cocuklar.ToArray()) NesneYokEt(c.gameObject);
             foreach (Component c in g.bilesenler.ToArray()) BilesenYokEt(c, false);
-            g.yokEdildi = true;
             g.transform.parent = null;
             Nesneler.Remove(g);
         }

@@ -107,7 +107,8 @@ namespace UnityEngine
         public static GameObject[] FindGameObjectsWithTag(string etiket) =>
             Motor.Nesneler.Where(g => g.tag == etiket && g.activeInHierarchy).ToArray();
 
-        // Calls the method on each script of the object that has it; a number goes to a number parameter.
+        // Calls the method on each script of the object that has it; a number goes to a number parameter,
+        // and a missing value leaves a parameter's default.
         public void SendMessage(string metod, object deger = null)
         {
             foreach (MonoBehaviour mb in bilesenler.OfType<MonoBehaviour>().ToArray())
@@ -115,7 +116,7 @@ namespace UnityEngine
                 MethodInfo m = Motor.Metod(mb.GetType(), metod);
                 if (m == null) continue;
                 ParameterInfo[] p = m.GetParameters();
-                object[] args = p.Length == 0 ? new object[0] : new[] { deger is IConvertible && !p[0].ParameterType.IsInstanceOfType(deger) ? Convert.ChangeType(deger, p[0].ParameterType) : deger };
+                object[] args = p.Length == 0 ? new object[0] : new[] { deger == null && p[0].HasDefaultValue ? p[0].DefaultValue : deger is IConvertible && !p[0].ParameterType.IsInstanceOfType(deger) ? Convert.ChangeType(deger, p[0].ParameterType) : deger };
                 Motor.Calistir(() => m.Invoke(mb, args));
             }
         }
