@@ -67,8 +67,7 @@ namespace UnityEngine
             foreach (var c in Cagrilar.Where(c => c.zaman <= zaman).ToArray())
             {
                 Cagrilar.Remove(c);
-                MethodInfo m = Metod(c.sahip.GetType(), c.ad);
-                Calistir(() => m.Invoke(c.sahip, null));
+                Mesaj(c.sahip, c.ad);
             }
             foreach (Rutin r in rutinler.ToArray())
                 if (!r.durdu && Kare > r.kare && zaman >= r.bekle) Ilerlet(r);
@@ -185,8 +184,8 @@ namespace UnityEngine
         // The ball touches another object: OnTriggerEnter on both, each with the other's collider.
         public static void Temas(Collider top, Collider diger)
         {
-            foreach (Component c in top.transform.root.gameObject.bilesenler.ToArray()) Mesaj(c, "OnTriggerEnter", diger);
-            foreach (Component c in diger.gameObject.bilesenler.ToArray()) Mesaj(c, "OnTriggerEnter", top);
+            top.transform.root.gameObject.SendMessage("OnTriggerEnter", diger);
+            diger.gameObject.SendMessage("OnTriggerEnter", top);
         }
     }
 }
