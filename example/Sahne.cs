@@ -4,6 +4,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using UnityEditor.Events;
 using UnityEngine;
 using UnityEngine.Audio;
 using UnityEngine.Events;
@@ -43,17 +44,21 @@ public class Sahne
 
 	static T[] Varliklar<T>(params string[] adlar) where T : UnityEngine.Object, new() => adlar.Select(ad => new T { name = ad }).ToArray();
 
-	static void Tetik(GameObject g, Action asagi, Action yukari)
+	// An EventTrigger whose PointerDown and PointerUp call persistent listeners, as set in the Inspector.
+	static void Tetik(GameObject g, Action<UnityEventBase> asagi, Action<UnityEventBase> yukari)
 	{
 		EventTrigger et = g.AddComponent<EventTrigger>();
-		foreach (var (tur, is_) in new[] { (EventTriggerType.PointerDown, asagi), (EventTriggerType.PointerUp, yukari) })
+		foreach (var (tur, ekle) in new[] { (EventTriggerType.PointerDown, asagi), (EventTriggerType.PointerUp, yukari) })
 		{
-			if (is_ == null) continue;
+			if (ekle == null) continue;
 			EventTrigger.Entry e = new EventTrigger.Entry { eventID = tur };
-			e.callback.AddListener(_ => is_());
+			ekle(e.callback);
 			et.triggers.Add(e);
 		}
 	}
+
+	static void Tetik(GameObject g, Action asagi, Action yukari) =>
+		Tetik(g, e => UnityEventTools.AddVoidPersistentListener(e, asagi), yukari == null ? null : e => UnityEventTools.AddVoidPersistentListener(e, yukari));
 
 	static Contents Icerik(string ad, string arti_kod, string seviye_kod = "") => new Contents { Name = ad, arti_kod = arti_kod, seviye_kod = seviye_kod };
 
@@ -73,7 +78,7 @@ public class Sahne
 	{
 		Slider s = Bilesen<Slider>(ad, hud);
 		s.maxValue = max;
-		s.onValueChanged.AddListener(_ => degisti());
+		UnityEventTools.AddVoidPersistentListener(s.onValueChanged, degisti);
 		return s;
 	}
 
@@ -188,7 +193,8 @@ public class Sahne
 		menu.jet_color = new[] { new Color(0, 1, 0), Color.red };
 		menu.jet_event = new UnityEvent();
 		menu.jet_event.AddListener(pc.HavaAcKapatFN);
-		Tetik(menu.jetBT, () => menu.JetAcBT(menu.jetBT), () => menu.ButonUpFN(menu.jetBT));
+		Tetik(menu.jetBT, e => UnityEventTools.AddObjectPersistentListener(e, menu.JetAcBT, menu.jetBT),
+			e => UnityEventTools.AddObjectPersistentListener(e, menu.ButonUpFN, menu.jetBT));
 
 		OyunSkillListe skll = menu.skll = Nesne("SkillListe").AddComponent<OyunSkillListe>();
 		skll.menucs = menu;

@@ -214,7 +214,7 @@ public class OyunTests : IDisposable
     [InlineData("durdur", "durdur_efekt")]
     public void G10_G21_oyun_sonu_puan_kaydedilir(string engel, string efekt)
     {
-        Kur();
+        Kur("Sol=sav\n", "event EVENT_ID_SAV 2");
         K("carp ozel_puan", "carp " + engel, "bekle 0.1");
         Assert.Equal("5", s.Google.DegerAlFN("Puan"));
         Assert.Equal("5", Bul("OyunBittiPuan").GetComponent<Text>().text);
@@ -228,6 +228,11 @@ public class OyunTests : IDisposable
         string ekran = Konsol(() => K("GooglePlayManage LeaderBoardFN"));
         Assert.Contains("LEADERBOARD_ID_SCORE: 5", ekran);
         Assert.Contains("{DEGER 1 :::5}", ekran);
+        K("dokun SagTus", "dokun JetBT", "dokun savBT", "bekle 1"); //Biten oyunda tuslar bir sey yapmaz
+        Assert.Equal(2, s.Oyuncu.top_yol);
+        Assert.False(s.Oyuncu.jet_acik);
+        Assert.Equal("jet_kapali", s.Menu.jet_buton_img.sprite.name);
+        Assert.Equal(2, Deger("sav"));
     }
 
     [Fact]

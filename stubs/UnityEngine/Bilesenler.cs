@@ -1,5 +1,5 @@
 // Stand-in for Unity's built-in components and assets that the game's scripts use: Rigidbody, colliders,
-// Renderer, Material, Camera, Animator, audio, particles, UnityEvent. Written from the callers; not Unity's code.
+// Renderer, Material, Camera, Animator, audio, particles, UnityEvent and the editor's UnityEventTools. Written from the callers; not Unity's code.
 using System;
 using System.Collections.Generic;
 
@@ -96,17 +96,39 @@ namespace UnityEngine.Audio
 
 namespace UnityEngine.Events
 {
-    public class UnityEvent
+    // A listener is skipped once the object its method belongs to has been destroyed, as in Unity.
+    public abstract class UnityEventBase
     {
-        readonly List<Action> dinleyiciler = new List<Action>();
-        public void AddListener(Action a) => dinleyiciler.Add(a);
-        public void Invoke() { foreach (Action a in dinleyiciler.ToArray()) a(); }
+        readonly List<(Delegate yontem, Action<object> cagri)> dinleyiciler = new List<(Delegate, Action<object>)>();
+        internal void Ekle(Delegate yontem, Action<object> cagri) => dinleyiciler.Add((yontem, cagri));
+        protected void Cagir(object deger)
+        {
+            foreach (var (yontem, cagri) in dinleyiciler.ToArray())
+                if (!(yontem.Target is Object o && o.yokEdildi)) cagri(deger);
+        }
     }
 
-    public class UnityEvent<T>
+    public class UnityEvent : UnityEventBase
     {
-        readonly List<Action<T>> dinleyiciler = new List<Action<T>>();
-        public void AddListener(Action<T> a) => dinleyiciler.Add(a);
-        public void Invoke(T deger) { foreach (Action<T> a in dinleyiciler.ToArray()) a(deger); }
+        public void AddListener(Action a) => Ekle(a, _ => a());
+        public void Invoke() => Cagir(null);
+    }
+
+    public class UnityEvent<T> : UnityEventBase
+    {
+        public void AddListener(Action<T> a) => Ekle(a, d => a((T)d));
+        public void Invoke(T deger) => Cagir(deger);
+    }
+}
+
+// The editor's tools for the Inspector's persistent calls: a method with no parameter, or with an object argument.
+namespace UnityEditor.Events
+{
+    using UnityEngine.Events;
+
+    public static class UnityEventTools
+    {
+        public static void AddVoidPersistentListener(UnityEventBase olay, Action a) => olay.Ekle(a, _ => a());
+        public static void AddObjectPersistentListener<T>(UnityEventBase olay, Action<T> a, T arg) where T : UnityEngine.Object => olay.Ekle(a, _ => a(arg));
     }
 }

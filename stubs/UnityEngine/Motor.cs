@@ -104,6 +104,7 @@ namespace UnityEngine
             if (c.uyandi) Mesaj(c, "OnDestroy");
             if (c is MonoBehaviour mb) { RutinDurdur(mb, null); Cagrilar.RemoveAll(x => x.sahip == mb); }
             c.gameObject.bilesenler.Remove(c);
+            c.yokEdildi = true;
         }
 
         // The object and its active children became active (Awake once, OnEnable) or inactive (OnDisable, coroutines end).

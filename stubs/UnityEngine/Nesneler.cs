@@ -11,6 +11,7 @@ namespace UnityEngine
     public class Object
     {
         public virtual string name { get; set; }
+        internal bool yokEdildi;
 
         public static void Destroy(Object nesne) { if (nesne != null) Motor.YokEt(nesne); }
 
@@ -68,7 +69,6 @@ namespace UnityEngine
         public bool activeSelf { get; internal set; } = true;
         public Transform transform { get; }
         public GameObject gameObject => this;
-        internal bool yokEdildi;
 
         public GameObject(string ad = "GameObject")
         {
