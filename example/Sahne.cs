@@ -271,6 +271,8 @@ public class Sahne
 			Engel("hizlandir", "hizlandir"), Engel("yavaslat", "yavaslat"), Engel("ruzgar", "ruzgar"), Engel("hava_bosalt", "hava_bosalt"),
 			Engel("tornado", "tornado"), portal };
 		int[] anaUyari = { 0, 0, 0, 0, 0, 0, 0, -1, 1, 2, -1, -1, -1, -1, -1, -1 };
+		GameObject[] sonAna = ana.Where(g => g.name != "jet_yakit").ToArray(); //Besinci gezegenden sonra gezegen yok: jet yakiti yok
+		int[] sonUyari = anaUyari.Where((u, i) => ana[i].name != "jet_yakit").ToArray();
 		GameObject[] bonus = { ana[7], ana[8], ana[0], Grup("bonus_portal_gelis_grup", "bonus_portal_gelis", "bonus_portal_gelis", null) };
 		int[] bonusUyari = { -1, 1, 0, -1 };
 		Gezegen_YonetimCS Gezegen(string ad, Vector3 yer, float[] yollar, GameObject[] prefablar, int[] uyari, bool etkin)
@@ -303,7 +305,7 @@ public class Sahne
 		}
 		for (int k = 0; k < 5; k++)
 		{
-			s.Gezegenler[k] = Gezegen("Gezegen" + (k + 1), new Vector3(0, 0, 30 * k), new float[] { -4, -2, 0, 2, 4 }, ana, anaUyari, k == 0);
+			s.Gezegenler[k] = Gezegen("Gezegen" + (k + 1), new Vector3(0, 0, 30 * k), new float[] { -4, -2, 0, 2, 4 }, k < 4 ? ana : sonAna, k < 4 ? anaUyari : sonUyari, k == 0);
 			s.BonusGezegenler[k] = Gezegen("BonusGezegen" + (k + 1), new Vector3(-20, 0, 30 * k), new float[] { -24, -22, -20, -18, -16 }, bonus, bonusUyari, false);
 		}
 		pc.Gezegenler = s.Gezegenler.Select(g => g.GetComponentInChildren<Rigidbody>().gameObject).ToArray();
@@ -365,7 +367,20 @@ public class Sahne
 		foreach (Text t in UnityEngine.Object.FindObjectsOfType<Text>().Where(t => t.enabled))
 			c.WriteLine("Yazı " + t.name + ": " + (t.text.Length > 120 ? "…" + t.text.Substring(t.text.Length - 120) : t.text));
 		foreach (Image r in UnityEngine.Object.FindObjectsOfType<Image>().Where(r => r.enabled))
-			c.WriteLine("Resim " + r.name + ": dolu " + r.fillAmount.ToString("0.00") + " alfa " + r.alpha.ToString("0.00") + " sprite " + (r.sprite?.name ?? "-"));
+		{
+			string renk = "";
+			if (r.GetComponent<BaseMeshEffect>() != null) //Mesh efektli resmin rengi: mesh'in alti ve ustu
+			{
+				VertexHelper vh = r.MeshKur();
+				UIVertex alt = new UIVertex(), ust = new UIVertex();
+				vh.PopulateUIVertex(ref alt, 0);
+				vh.PopulateUIVertex(ref ust, 1);
+				renk = " renk alt " + alt.color + " üst " + ust.color;
+			}
+			c.WriteLine("Resim " + r.name + ": dolu " + r.fillAmount.ToString("0.00") + " alfa " + r.alpha.ToString("0.00") + " sprite " + (r.sprite?.name ?? "-") + renk);
+		}
+		foreach (Slider sl in UnityEngine.Object.FindObjectsOfType<Slider>().Where(sl => sl.enabled))
+			c.WriteLine("Kaydırak " + sl.name + ": " + sl.value.ToString("0.##"));
 		c.WriteLine("Top: yol " + Oyuncu.top_yol + " konum " + Top.transform.position);
 		c.WriteLine("Kamera: " + (Kamera.GetComponent<Camera>().enabled ? "açık " : "kapalı ") + Kamera.transform.position);
 		c.WriteLine("Zaman ölçeği: " + Time.timeScale.ToString("0.00"));

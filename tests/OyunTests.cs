@@ -168,6 +168,11 @@ public class OyunTests : IDisposable
         Assert.Null(Bul("BonusGezegen1"));
         Assert.True(s.Gezegenler[1].enabled);
         Assert.False(s.Oyuncu.gezegen_gecis_bool);
+        for (int i = 0; i < 3; i++) K("carp jet_yakit", "bekle 7");
+        Assert.Equal("5", s.Oyuncu.gezegen_Text.text);
+        Assert.True(Basarim("ACHIEVEMENT_ID_GEZEGEN_5"));
+        Assert.Null(Bul("jet_yakit")); //Besinci gezegenden sonra gezegen yok
+        Assert.DoesNotContain(s.Gezegenler[4].prefablar, p => p.GetComponent<Puan_JetYakitCS>()?.jet_yakit == true);
     }
 
     [Fact]

@@ -45,7 +45,8 @@ namespace UnityEngine.UI
     public class Image : Graphic
     {
         public Sprite sprite;
-        public float fillAmount = 1;
+        float dolu = 1;
+        public float fillAmount { get => dolu; set => dolu = Mathf.Clamp(value, 0, 1); }
     }
 
     public class Text : Graphic { public string text = ""; }
