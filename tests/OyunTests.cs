@@ -47,6 +47,10 @@ public class OyunTests : IDisposable
         Kur("Sol=sav\nSag=miknatis\ngenel=2\nses=50\nkalite=3\n", "event EVENT_ID_SAV 3", "event EVENT_ID_MIKNATIS 1", "achievement ACHIEVEMENT_ID_4 1");
         Assert.Equal(1, s.Google.kimlik_denetleme);
         Assert.Equal(3, Deger("sav"));
+        File.WriteAllLines(Kayit, File.ReadAllLines(Kayit).Where(l => !l.Contains("EVENT_ID_BONUS"))); //Kaydinda bir olay eksik
+        Kur(null);
+        Assert.True(s.Google.degerlertamam);
+        Assert.Equal(3, Deger("sav"));
         Assert.True(Basarim("ACHIEVEMENT_ID_4"));
         Assert.Equal("3", s.Menu.sav_text.text);
         Assert.Equal("1", s.Menu.miknatis_text.text);
@@ -72,6 +76,9 @@ public class OyunTests : IDisposable
         Kur();
         Assert.NotNull(Bul("IlkGirisHataPanel"));
         Assert.Equal(-1, s.Google.kimlik_denetleme);
+        Assert.False(s.Google.degerlertamam);
+        s.Google.oyunda = true; //Girisi yapilmis sahne: olaylar baglantisiz istenir, hata doner
+        K("GooglePlayManage loginfn");
         Assert.False(s.Google.degerlertamam);
     }
 
@@ -365,13 +372,14 @@ public class OyunTests : IDisposable
     [Fact]
     public void G19_duraklat_devam()
     {
-        Kur();
-        K("Menu OyunDurdurFN");
+        Kur("Sol=sav\n", "event EVENT_ID_SAV 1");
+        K("Menu OyunDurdurFN", "dokun savBT");
         float zaman = Time.time;
         K("bekle 1");
         Assert.Equal(zaman, Time.time);
         s.Menu.audiomixer.GetFloat("master", out float master);
         Assert.Equal(-80, master);
+        Assert.True(s.Menu.sav_durum && s.Oyuncu.sav_b); //Beceri suresi duraklamada azalmaz
         K("Menu OyunDevamFN", "bekle 0.1");
         Assert.Equal(0.96f, Time.timeScale);
         Assert.True(Time.time > zaman);

@@ -12,7 +12,7 @@ public class Accelerometer : MonoBehaviour
     }
     IEnumerator AccelerometerCN()
     {
-        yield return new WaitForSeconds(0.125f * Time.timeScale);
+        yield return new WaitForSeconds(0.125f);
         acc_x = float.Parse(Input.acceleration.x.ToString("F2"));
 
         if (acc_x < -0.15f && acc_x > -0.2f)

@@ -265,7 +265,8 @@ public class GooglePlayManage : MonoBehaviour
 			return;
 		}
 		
-		// Basarimi actir;
+		// Basarimi actir; cevap gelmeden tekrar istenmesin (bonus bir kez verilir)
+		basarimliste.Find(obj => obj.id == id_kod).durum = true;
 		PlayGamesPlatform.Instance.UnlockAchievement(id_kod, (bool succes) => {
 			basarimliste.Find (obj => obj.id == id_kod).durum = true;
 			gameObject.GetComponent<AudioSource>().Play ();
@@ -277,7 +278,9 @@ public class GooglePlayManage : MonoBehaviour
 	
 	private void DegerDondur1() {
 		PlayGamesPlatform.Instance.Events.FetchAllEvents (DataSource.ReadCacheOrNetwork, (ResponseStatus status, List<IEvent> eventlist) => {
-			DegerleriYazdir1 (eventlist);
+			if (status == ResponseStatus.Success || status == ResponseStatus.SuccessWithStale) { //Hatada degerler yazilmaz, eskileri kalir
+				DegerleriYazdir1 (eventlist);
+			}
 		});
 	} //degerdondur sonu
 	
@@ -286,11 +289,11 @@ public class GooglePlayManage : MonoBehaviour
 		foreach (Contents content in contentlist) {
 			
 			if (content.eksi_kod.Length != 0) {
-				content.eksideger = (int)eventlist.Find (obj => obj.Id == content.eksi_kod).CurrentCount;
+				content.eksideger = (int)(eventlist.Find (obj => obj.Id == content.eksi_kod)?.CurrentCount ?? 0);
 			}
-			content.artideger = (int)eventlist.Find (obj => obj.Id == content.arti_kod).CurrentCount;
+			content.artideger = (int)(eventlist.Find (obj => obj.Id == content.arti_kod)?.CurrentCount ?? 0); //Kaydi olmayan olay: 0
 			if (content.seviye_kod.Length != 0) {
-				content.seviye = (int)eventlist.Find (obj => obj.Id == content.seviye_kod).CurrentCount;
+				content.seviye = (int)(eventlist.Find (obj => obj.Id == content.seviye_kod)?.CurrentCount ?? 0);
 				
 			}
 			content.deger = content.artideger - content.eksideger;
@@ -336,6 +339,7 @@ public class GooglePlayManage : MonoBehaviour
 		
 		PlayGamesPlatform.Instance.LoadScores ("LEADERBOARD_ID_SCORE", LeaderboardStart.PlayerCentered, 1, LeaderboardCollection.Public, 
 		                                       LeaderboardTimeSpan.AllTime, (LeaderboardScoreData data) => {
+			if (data.PlayerScore == null) return; //Tabloda skoru yok ya da yuklenemedi
 			Debug.Log("{DEGER 1 :::" + data.PlayerScore.value + "}");
 			Debug.Log("{DEGER 2 :::" + data.PlayerScore.formattedValue + "}");
 			Debug.Log("{DEGER 3 :::" + data.PlayerScore.rank + "}");

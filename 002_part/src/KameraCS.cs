@@ -94,7 +94,7 @@ public class KameraCS : MonoBehaviour {
 	//////////////////////////////////////
 	
 	public void Kamera_GecisFN () {
-		kamera_nokta_sayi++;
+		kamera_nokta_sayi = Mathf.Clamp(kamera_nokta_sayi + 1, 0, kamera_noktalar.Length - 1); //Son noktadan sonrasi yok
 		
 		StartCoroutine (KameraAyarlaCN());
 	} //Kamera_GecisFN sonu

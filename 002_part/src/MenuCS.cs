@@ -211,7 +211,7 @@ public class MenuCS : MonoBehaviour
         {
             tum_ozellikleri_artir_zaman.x -= 0.2f;
             tum_ozellikleri_artir_fill_img.fillAmount = 1 / tum_ozellikleri_artir_zaman.y * tum_ozellikleri_artir_zaman.x;
-            yield return new WaitForSeconds(0.2f * Time.timeScale);
+            yield return new WaitForSeconds(0.2f);
             StartCoroutine(tum_ozellikleri_artirCN());
         }
         else
@@ -284,7 +284,7 @@ public class MenuCS : MonoBehaviour
         {
             engel_gecikme_zaman.x -= 0.2f;
             engel_gecikme_fill_img.fillAmount = 1 / engel_gecikme_zaman.y * engel_gecikme_zaman.x;
-            yield return new WaitForSeconds(0.2f * Time.timeScale);
+            yield return new WaitForSeconds(0.2f);
             StartCoroutine(engel_gecikmeCN());
         }
         else
@@ -356,7 +356,7 @@ public class MenuCS : MonoBehaviour
         {
             icgorukuresi_zaman.x -= 0.2f;
             icgorukuresi_fill_img.fillAmount = 1 / icgorukuresi_zaman.y * icgorukuresi_zaman.x;
-            yield return new WaitForSeconds(0.2f * Time.timeScale);
+            yield return new WaitForSeconds(0.2f);
             StartCoroutine(icgorukuresiCN());
         }
         else
@@ -428,7 +428,7 @@ public class MenuCS : MonoBehaviour
         {
             miknatis_zaman.x -= 0.2f;
             miknatis_fill_img.fillAmount = 1 / miknatis_zaman.y * miknatis_zaman.x;
-            yield return new WaitForSeconds(0.2f * Time.timeScale);
+            yield return new WaitForSeconds(0.2f);
             StartCoroutine(MiknatisCN());
         }
         else
@@ -500,7 +500,7 @@ public class MenuCS : MonoBehaviour
         {
             sav_zaman.x -= 0.2f;
             sav_fill_img.fillAmount = 1 / sav_zaman.y * sav_zaman.x;
-            yield return new WaitForSeconds(0.2f * Time.timeScale);
+            yield return new WaitForSeconds(0.2f);
             StartCoroutine(SavCN());
         }
         else

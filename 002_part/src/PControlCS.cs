@@ -212,7 +212,7 @@ public class PControlCS : MonoBehaviour
 
     IEnumerator HavaDoldurCN()
     {
-        yield return new WaitForSeconds(0.25f * Time.timeScale);
+        yield return new WaitForSeconds(0.25f);
         if (hava_deger < hava_minmax.y)
         {
             hava_deger += 0.5f;
@@ -237,7 +237,7 @@ public class PControlCS : MonoBehaviour
 
     IEnumerator Hava_GostergeCN()
     {
-        hava_deger -= top_yukarıda_hava;
+        hava_deger = Mathf.Clamp(hava_deger - top_yukarıda_hava, hava_minmax.x, hava_minmax.y);
 
         HavaGostergeGuncelleFN();
 
@@ -308,9 +308,9 @@ public class PControlCS : MonoBehaviour
     }
     IEnumerator sav_kapatCN()
     {
-        sav.SetActive(false);
         sav.GetComponent<Animator>().Play("sav_anim_kapat");
         yield return new WaitForSeconds(0.5f * Time.timeScale);
+        sav.SetActive(false);
         sav_b = false;
     }
 
@@ -635,7 +635,7 @@ public class PControlCS : MonoBehaviour
             hizlanma_grafik.SetActive(true);
             StopCoroutine("NormalHizCN");
             StartCoroutine(obje_kapatZamanCN(hizlanma_grafik, 1f * Time.timeScale));
-            StartCoroutine(NormalHizCN());
+            StartCoroutine("NormalHizCN"); //Adla baslar: adla durdurulabilir
         }
         if (col.gameObject.tag == "yavaslat")
         {
@@ -645,7 +645,7 @@ public class PControlCS : MonoBehaviour
             Time.timeScale = 0.75f;
             yavaslama_grafik.SetActive(true);
             StartCoroutine(obje_kapatZamanCN(yavaslama_grafik, 1f * Time.timeScale));
-            StartCoroutine(NormalHizCN());
+            StartCoroutine("NormalHizCN");
         }
 
         if (col.gameObject.tag == "Engel")

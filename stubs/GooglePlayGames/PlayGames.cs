@@ -123,7 +123,7 @@ namespace GooglePlayGames.BasicApi
     }
 
     public enum DataSource { ReadCacheOrNetwork, ReadNetworkOnly }
-    public enum ResponseStatus { Success, NetworkError }
+    public enum ResponseStatus { Success, SuccessWithStale, NetworkError }
     public enum LeaderboardStart { TopScores, PlayerCentered }
     public enum LeaderboardCollection { Public, Social }
     public enum LeaderboardTimeSpan { Daily, Weekly, AllTime }

@@ -23,7 +23,7 @@ namespace UnityEngine
         // Exceptions that scripts threw: logged and counted, the frame goes on.
         public static int HataSayisi { get; private set; }
 
-        class Rutin { public MonoBehaviour sahip; public IEnumerator e; public int kare; public double bekle; public bool durdu; }
+        class Rutin { public MonoBehaviour sahip; public IEnumerator e; public string ad; public int kare; public double bekle; public bool durdu; }
 
         // Empties the scene and all of the stand-ins' state (a new run).
         public static void Sifirla()
@@ -155,14 +155,14 @@ namespace UnityEngine
             }
         }
 
-        internal static Coroutine RutinBaslat(MonoBehaviour sahip, IEnumerator e)
+        internal static Coroutine RutinBaslat(MonoBehaviour sahip, IEnumerator e, string ad = null)
         {
             if (!sahip.gameObject.activeInHierarchy)
             {
                 Debug.Log("Coroutine couldn't be started because the the game object '" + sahip.name + "' is inactive!");
                 return null;
             }
-            var r = new Rutin { sahip = sahip, e = e };
+            var r = new Rutin { sahip = sahip, e = e, ad = ad };
             rutinler.Add(r);
             Ilerlet(r);
             return new Coroutine();
@@ -177,9 +177,9 @@ namespace UnityEngine
             r.bekle = r.e.Current is WaitForSeconds w ? zaman + w.sure : 0;
         }
 
-        internal static void RutinDurdur(MonoBehaviour sahip, IEnumerator e)
+        internal static void RutinDurdur(MonoBehaviour sahip, IEnumerator e, string ad = null)
         {
-            foreach (Rutin r in rutinler.Where(r => r.sahip == sahip && (e == null || r.e == e))) r.durdu = true;
+            foreach (Rutin r in rutinler.Where(r => r.sahip == sahip && (e == null || r.e == e) && (ad == null || r.ad == ad))) r.durdu = true;
         }
 
         // The ball touches another object: OnTriggerEnter on both, each with the other's collider.

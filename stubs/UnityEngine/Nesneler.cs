@@ -189,9 +189,10 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         public Coroutine StartCoroutine(IEnumerator rutin) => Motor.RutinBaslat(this, rutin);
+        public Coroutine StartCoroutine(string ad) => Motor.RutinBaslat(this, (IEnumerator)Motor.Metod(GetType(), ad).Invoke(this, null), ad);
         public void StopCoroutine(IEnumerator rutin) => Motor.RutinDurdur(this, rutin);
-        // Stops only those started by that name; the scripts start none by name, so none is stopped.
-        public void StopCoroutine(string ad) { }
+        // Stops only those started by that name.
+        public void StopCoroutine(string ad) => Motor.RutinDurdur(this, null, ad);
         public void StopAllCoroutines() => Motor.RutinDurdur(this, null);
         public void Invoke(string ad, float sure) => Motor.Cagrilar.Add((this, ad, Motor.zaman + sure));
         public void CancelInvoke(string ad) => Motor.Cagrilar.RemoveAll(c => c.sahip == this && c.ad == ad);
