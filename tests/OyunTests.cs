@@ -47,10 +47,6 @@ public class OyunTests : IDisposable
         Kur("Sol=sav\nSag=miknatis\ngenel=2\nses=50\nkalite=3\n", "event EVENT_ID_SAV 3", "event EVENT_ID_MIKNATIS 1", "achievement ACHIEVEMENT_ID_4 1");
         Assert.Equal(1, s.Google.kimlik_denetleme);
         Assert.Equal(3, Deger("sav"));
-        File.WriteAllLines(Kayit, File.ReadAllLines(Kayit).Where(l => !l.Contains("EVENT_ID_BONUS"))); //Kaydinda bir olay eksik
-        Kur(null);
-        Assert.True(s.Google.degerlertamam);
-        Assert.Equal(3, Deger("sav"));
         Assert.True(Basarim("ACHIEVEMENT_ID_4"));
         Assert.Equal("3", s.Menu.sav_text.text);
         Assert.Equal("1", s.Menu.miknatis_text.text);
@@ -67,6 +63,10 @@ public class OyunTests : IDisposable
         Vector2 yildiz = s.Kamera.Stars.mainTextureOffset;
         K("bekle 1");
         Assert.NotEqual(yildiz, s.Kamera.Stars.mainTextureOffset);
+        File.WriteAllLines(Kayit, File.ReadAllLines(Kayit).Where(l => !l.Contains("EVENT_ID_BONUS"))); //Kaydinda bir olay eksik
+        Kur(null);
+        Assert.True(s.Google.degerlertamam);
+        Assert.Equal(3, Deger("sav"));
     }
 
     [Fact]

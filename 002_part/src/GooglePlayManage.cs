@@ -268,7 +268,6 @@ public class GooglePlayManage : MonoBehaviour
 		// Basarimi actir; cevap gelmeden tekrar istenmesin (bonus bir kez verilir)
 		basarimliste.Find(obj => obj.id == id_kod).durum = true;
 		PlayGamesPlatform.Instance.UnlockAchievement(id_kod, (bool succes) => {
-			basarimliste.Find (obj => obj.id == id_kod).durum = true;
 			gameObject.GetComponent<AudioSource>().Play ();
 		});
 		
