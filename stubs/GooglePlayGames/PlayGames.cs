@@ -106,6 +106,13 @@ namespace GooglePlayGames
             foreach (string id in Idler("leaderboard")) Console.WriteLine("  " + id + ": " + kayit["leaderboard " + id]);
         }
 
+        class Skor : IScore
+        {
+            public long value { get; set; }
+            public string formattedValue { get; set; }
+            public int rank { get; set; }
+        }
+
         class Olay : IEvent
         {
             public Olay(string id, ulong sayi) { Id = id; CurrentCount = sayi; }
@@ -129,8 +136,7 @@ namespace GooglePlayGames.BasicApi
     public enum LeaderboardTimeSpan { Daily, Weekly, AllTime }
 
     public class Achievement { public string Id; public bool IsUnlocked; }
-    public class Skor { public long value; public string formattedValue; public int rank; }
-    public class LeaderboardScoreData { public Skor PlayerScore; }
+    public class LeaderboardScoreData { public IScore PlayerScore; }
 }
 
 namespace GooglePlayGames.BasicApi.Events

@@ -71,9 +71,9 @@ namespace UnityEngine
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
         public static LogCallback logMessageReceived;
         public static int targetFrameRate = -1;
-        public static int yuklenenSeviye = -1;
+        public static int loadedLevel = -1;
         [Obsolete("Use SceneManager.LoadScene")]
-        public static void LoadLevel(int seviye) { yuklenenSeviye = seviye; }
+        public static void LoadLevel(int seviye) { loadedLevel = seviye; }
     }
 
     public static class Screen
@@ -114,6 +114,13 @@ namespace UnityEngine
 namespace UnityEngine.SocialPlatforms
 {
     public interface ILocalUser { void Authenticate(Action<bool> sonuc); }
+
+    public interface IScore
+    {
+        long value { get; }
+        string formattedValue { get; }
+        int rank { get; }
+    }
 
     public interface ISocialPlatform
     {
