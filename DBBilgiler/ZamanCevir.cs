@@ -18,25 +18,19 @@ namespace DBBilgiler
 			saat = 0;
 			gun = 0;
 
-			int sayac1=0;
 			while (saniye >= 60) {
 				saniye -= 60;
 				dakika++;
-				sayac1++;
 			}
 
-			int sayac2= 0;
 			while (dakika >= 60) {
 				dakika -= 60;
 				saat++;
-				sayac2++;
 			}
 
-			int sayac3=0;
 			while (saat >= 24) {
 				saat -= 24;
 				gun++;
-				sayac3++;
 			}
 
 			if (gun + saat + dakika == 0) {
