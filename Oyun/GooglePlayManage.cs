@@ -87,14 +87,14 @@ public class GooglePlayManage : MonoBehaviour
 			
 			girisFonsiyonlari ();
 			
-			Social.localUser.Authenticate((bool succes) => {});
+			Social.localUser.Authenticate((bool success) => {});
 			return;
 		}
 		
 		kimlik_denetleme = 0;
 		
-		Social.localUser.Authenticate((bool succes) => {
-			if (succes) {
+		Social.localUser.Authenticate((bool success) => {
+			if (success) {
 				girisFonsiyonlari();
 				
 				if (ilkgiris) {
@@ -253,8 +253,8 @@ public class GooglePlayManage : MonoBehaviour
 	
 	public void AchKontrol()
 	{
-		foreach (Basarimlar baarimm in basarimliste) {
-			baarimm.durum = PlayGamesPlatform.Instance.GetAchievement(baarimm.id).IsUnlocked;
+		foreach (Basarimlar basarim in basarimliste) {
+			basarim.durum = PlayGamesPlatform.Instance.GetAchievement(basarim.id).IsUnlocked;
 		}
 		
 	}
@@ -267,7 +267,7 @@ public class GooglePlayManage : MonoBehaviour
 		
 		// Basarimi actir; cevap gelmeden tekrar istenmesin (bonus bir kez verilir)
 		basarimliste.Find(obj => obj.id == id_kod).durum = true;
-		PlayGamesPlatform.Instance.UnlockAchievement(id_kod, (bool succes) => {
+		PlayGamesPlatform.Instance.UnlockAchievement(id_kod, (bool success) => {
 			gameObject.GetComponent<AudioSource>().Play ();
 		});
 		
