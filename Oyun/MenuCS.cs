@@ -139,7 +139,7 @@ public class MenuCS : MonoBehaviour
 
         SavBTAlpha(.5f);
         MiknatisBTAlpha(.5f);
-        icgorukuresi(.5f);
+        icgorukuresiBTAlpha(.5f);
         engel_gecikmeBTAlpha(.5f);
         tum_ozellikleri_artirBTAlpha(.5f);
     }
@@ -197,7 +197,7 @@ public class MenuCS : MonoBehaviour
         engel_gecikme_numb++;
         engel_gecikmeBTAlpha(.5f);
         icgorukuresi_numb++;
-        icgorukuresi(.5f);
+        icgorukuresiBTAlpha(.5f);
         sav_numb++;
         SavBTAlpha(.5f);
         miknatis_numb++;
@@ -308,7 +308,7 @@ public class MenuCS : MonoBehaviour
         }
 
     }
-    public void icgorukuresi(float alpha)
+    public void icgorukuresiBTAlpha(float alpha)
     {
 
         foreach (Image i in icgorukuresiBT.GetComponentsInChildren<Image>())
@@ -335,14 +335,14 @@ public class MenuCS : MonoBehaviour
     {
         if (icgorukuresi_durum || icgorukuresi_numb < 1)
             return;
-        icgorukuresi(1f);
+        icgorukuresiBTAlpha(1f);
     }
     public void icgorukuresiUpBT()
     {
         if (icgorukuresi_durum || icgorukuresi_numb < 1)
             return;
         skll.SkillFN(icgorukuresiBT);
-        icgorukuresi(.8f);
+        icgorukuresiBTAlpha(.8f);
         icgorukuresi_durum = true;
         icgorukuresi_zaman.x = icgorukuresi_zaman.y;
         icgorukuresi_numb--;
@@ -369,11 +369,11 @@ public class MenuCS : MonoBehaviour
                 icgorukuresi_efekt.GetComponent<Image>().CrossFadeAlpha(1f, 0, true);
                 icgorukuresi_efekt.Play("skill_refresh_anim");
                 icgorukuresi_fill_img.fillAmount = 1;
-                icgorukuresi(.5f);
+                icgorukuresiBTAlpha(.5f);
             }
             else
             {
-                icgorukuresi(.3f);
+                icgorukuresiBTAlpha(.3f);
                 icgorukuresi_text.color = Color.red;
                 icgorukuresi_fill_img.fillAmount = 0;
             }
